@@ -1,0 +1,23 @@
+using GoogleMobileAds.Api;
+using GoogleMobileAds.Api.Mediation;
+using UnityEngine;
+using GoogleMobileAds.Android;
+
+namespace GoogleMobileAds
+{
+    using Common;
+    using Common.Mediation;
+
+    internal class GoogleMobileAdsClientFactory
+    {
+        /// <summary>
+        /// Always builds the Android client, whatever platform the app runs on.
+        /// </summary>
+        internal static IGoogleMobileAdsBannerClient
+                GetGoogleMobileAdsBannerClient(IAdListener listener)
+        
+            {
+                return new AndroidBannerClient(listener);
+            }
+    }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class test1 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnTriggerEnter(Collider other){
+		
+		// Only objects tagged 02d are destroyed when they enter this trigger.
+		if (other.gameObject.tag == "02d") {
+			
+			Destroy (other.gameObject);
+		}
+		
+	}
+}
