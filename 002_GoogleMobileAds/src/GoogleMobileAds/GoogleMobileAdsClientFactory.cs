@@ -1,12 +1,10 @@
 using GoogleMobileAds.Api;
-using GoogleMobileAds.Api.Mediation;
 using UnityEngine;
 using GoogleMobileAds.Android;
 
 namespace GoogleMobileAds
 {
     using Common;
-    using Common.Mediation;
 
     internal class GoogleMobileAdsClientFactory
     {
