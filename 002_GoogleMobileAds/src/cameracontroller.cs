@@ -23,8 +23,8 @@ public class cameracontroller : MonoBehaviour
         }
         if(move.turned == true)
         {
-            // After the turn, camera z is player start z plus current z plus 3.
-            offset.z = player.transform.position.z + 3;
+            // After the turn, camera z is player z plus 3 plus the starting offset.
+            offset1.z = player.transform.position.z + 3;
         }
         transform.position = offset1 + offset;
 

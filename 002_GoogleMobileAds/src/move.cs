@@ -421,10 +421,9 @@ public class move : MonoBehaviour {
 	{
 		if (horizontal == true) 
 		{
-			// Applies -90 twice, a net -180 against the +90 from rotate.
+			// Applies -90 once, undoing the +90 from rotate.
 			angl = angl + new Vector3 (0f, -90f, 0f);
 			anim.SetTrigger ("turnstraight");
-			angl = angl + new Vector3 (0f, -90f, 0f);
 			nextturn = false;
 			horizontal = false;
 		}

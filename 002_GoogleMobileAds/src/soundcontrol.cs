@@ -8,7 +8,7 @@ public class soundcontrol : MonoBehaviour {
 	public int con;
 	// Use this for initialization
 	void Start () {
-		con = 0;
+		con = 1;
 		StartCoroutine (startacc ());
 	}
 	

@@ -13,8 +13,8 @@ public class test1 : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider other){
 		
-		// Only objects tagged 02d are destroyed when they enter this trigger.
-		if (other.gameObject.tag == "02d") {
+		// Only objects tagged o2d are destroyed when they enter this trigger.
+		if (other.gameObject.tag == "o2d") {
 			
 			Destroy (other.gameObject);
 		}
