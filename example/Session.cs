@@ -115,7 +115,7 @@ public static class Session {
 		car.player = player;
 		car.track = Obj("track");
 		car.tracks = Enumerable.Range(1, 5).Select(i => Prefab("track" + i)).ToArray();
-		car.planes = Enumerable.Range(0, 4).Select(i => Obj("Plane0" + i, "Untagged", 0, 0, i - 2.5f)).ToArray();
+		car.planes = Enumerable.Range(0, 4).Select(i => Obj("Plane0" + i, "Untagged", 0, 0, i - 1.5f)).ToArray();
 		car.aicars = Enumerable.Range(1, 10).Select(i => AiCar(i)).ToArray();
 		car.countText = With<Text>("count");
 		car.Wintext = With<Text>("win");
