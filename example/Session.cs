@@ -135,8 +135,7 @@ public static class Session {
 		menu.gameoverpanel = Obj("gameoverpanel");
 		menu.gameoverpanel.AddComponent<gameover>();
 		menu.player = player;
-		With<cameracontroller>("camera").player = player;
-		Find("camera").transform.position = new Vector3(-10.5f, 3f, 0.5f);
+		Obj("camera", "Untagged", -10.5f, 3f, 0.5f).AddComponent<cameracontroller>().player = player;
 		cls clone = With<cls>("clone");
 		clone.player = player;
 		clone.track = car.track;
