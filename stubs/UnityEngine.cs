@@ -42,7 +42,10 @@ namespace UnityEngine {
 			copy.transform.localEulerAngles = rotation.eulerAngles;
 			return copy;
 		}
-		public static void Destroy(Object obj) { Engine.objects.Remove(obj as GameObject); }
+		public static void Destroy(Object obj) {
+			Engine.objects.Remove(obj as GameObject);
+			(obj as Component)?.gameObject.components.Remove((Component)obj);
+		}
 	}
 
 	/// <summary>

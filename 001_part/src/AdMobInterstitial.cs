@@ -19,10 +19,12 @@ public class AdmobInterstitial : MonoBehaviour {
 
 
 	void Update(){
-		// Polled every frame; bol_ going false makes the ad show at most once per component.
+		// Polled every frame until the ad is shown; then the component removes itself, so it shows at
+		// most once and each copy stops polling.
 		if(jo.Call<bool>("isInterstitialLoaded")&&bol_==true){
 			bol_=false;
 			jo.Call("displayInterstitial");
+			Destroy(this);
 		}
 
 	}
