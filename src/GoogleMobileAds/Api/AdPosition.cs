@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api {
     /// <summary>
     ///     Represents the various positions a banner ad can have on the screen.

@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api {
     /// <summary>
     ///     A request for an ad; it carries no targeting.

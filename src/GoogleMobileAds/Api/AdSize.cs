@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api {
     /// <summary>
     ///     The size of a banner ad, in density-independent pixels.

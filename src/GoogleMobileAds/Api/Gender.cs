@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api {
     /// <summary>
     ///     Represents the gender of the person targeted for ads.

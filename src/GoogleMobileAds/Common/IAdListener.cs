@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Common {
     /// <summary>
     /// There is one Fire method per ad event. Only a failed load carries a message.
